@@ -2,12 +2,10 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using EIBConsole.Conf;
+using EIBNetWrapper;
 
 namespace Example
 {
-	/// <summary>
-	/// Reads the server's status and clients files and writes each back to standard output.
-	/// </summary>
 	public static class Program
 	{
 		public static int Main(string[] args)
@@ -20,6 +18,11 @@ namespace Example
 			EIBServerStatus status = (EIBServerStatus)Show(typeof(EIBServerStatus), args[0]);
 			ClientsList clients = (ClientsList)Show(typeof(ClientsList), args[1]);
 			Console.WriteLine("clients: " + (clients.Clients_list == null ? 0 : clients.Clients_list.Count));
+			CGenericServerWrapper server = new CGenericServerWrapper();
+			server.Connect(args[2], status.Listen_port);
+			Console.WriteLine("connected: " + server.IsConnected());
+			server.Dispose();
+			Console.WriteLine("connected: " + server.IsConnected());
 			return 0;
 		}
 

@@ -30,16 +30,9 @@ namespace Tests
 				+ "<EIB_DELAY_TIME_POLL>4.5</EIB_DELAY_TIME_POLL><MAX_CONCURRENT_CLIENTS>5</MAX_CONCURRENT_CLIENTS>"
 				+ "<HEART_BEAT_TIMEOUT>6</HEART_BEAT_TIMEOUT><CONSOLE_MANAGER_PORT>7</CONSOLE_MANAGER_PORT><LOG_LEVEL>8</LOG_LEVEL>";
 			EIBServerStatus status = Read<EIBServerStatus>("<Root>" + elements + "</Root>");
-			Assert.Equal("key", status.Initial_key);
-			Assert.Equal("127.0.0.7", status.Eib_ip_address);
-			Assert.Equal(1, status.Server_poll_time);
-			Assert.Equal(2, status.Listen_port);
-			Assert.Equal(3, status.Eib_port);
-			Assert.Equal(4.5, status.Eib_delay_time_poll);
-			Assert.Equal(5, status.Max_concurrent_clients);
-			Assert.Equal(6, status.Heartbeat_timeout);
-			Assert.Equal(7, status.Console_mgr_port);
-			Assert.Equal(8, status.Log_level);
+			Assert.Equal(("key", "127.0.0.7", 1, 2, 3, 4.5, 5, 6, 7, 8), (status.Initial_key, status.Eib_ip_address, status.Server_poll_time,
+				status.Listen_port, status.Eib_port, status.Eib_delay_time_poll, status.Max_concurrent_clients, status.Heartbeat_timeout,
+				status.Console_mgr_port, status.Log_level));
 			Assert.Equal(elements, Write(status));
 
 			EIBServerStatus empty = Read<EIBServerStatus>("<Root><EIB_PORT>3</EIB_PORT></Root>");
